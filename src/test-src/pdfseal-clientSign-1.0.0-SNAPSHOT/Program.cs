@@ -1,0 +1,1 @@
+com.renlevel.security.CertUtil.main(args);
