@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using com.renlevel.security;
 using ikvm.@internal;
 using java.io;
 using java.lang;

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
 using IKVM.Runtime;
-using cn.com.renlevel.clientsign.tools;
 using ikvm.@internal;
 using java.lang;
 using java.io;
