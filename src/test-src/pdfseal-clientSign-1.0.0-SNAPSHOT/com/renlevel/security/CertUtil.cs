@@ -80,8 +80,7 @@ namespace com.renlevel.security
 			CertUtil certUtil = new CertUtil();
 			string text = certUtil.SOF_GetUserList();
 			string text2 = "8B3934A4-246D-4bf1-8324-431E39913947/2015080417004687";
-			string text3 = "<USER_PIN>";
-			certUtil.SOF_Login(text2, text3);
+			certUtil.SOF_Login(text2, "<USER_PIN>");
 			global::java.lang.System.@out.println(text);
 			string text4 = "MV0wGAYJKoZIhvcNAQkDMQsGCSqGSIb3DQEHATAcBgkqhkiG9w0BCQUxDxcNMTYwNDIxMDEzNzMyWjAjBgkqhkiG9w0BCQQxFgQUVuwfGcNSzUjmb0ofVYhRuvH993E=";
 			string value = certUtil.SOF_SignBase64Data(text2, text4);
