@@ -78,13 +78,13 @@ namespace com.renlevel.security
 		{
 			global::java.lang.System.@out.println("*********");
 			CertUtil certUtil = new CertUtil();
-			string text = certUtil.SOF_GetUserList();
-			string text2 = "8B3934A4-246D-4bf1-8324-431E39913947/2015080417004687";
-			certUtil.SOF_Login(text2, "<USER_PIN>");
-			global::java.lang.System.@out.println(text);
-			string text4 = "MV0wGAYJKoZIhvcNAQkDMQsGCSqGSIb3DQEHATAcBgkqhkiG9w0BCQUxDxcNMTYwNDIxMDEzNzMyWjAjBgkqhkiG9w0BCQQxFgQUVuwfGcNSzUjmb0ofVYhRuvH993E=";
-			string value = certUtil.SOF_SignBase64Data(text2, text4);
-			global::java.lang.System.@out.println(new global::java.lang.StringBuilder("************=").append(value).toString());
+			string userList = certUtil.SOF_GetUserList();
+			string certId = "8B3934A4-246D-4bf1-8324-431E39913947/2015080417004687";
+			certUtil.SOF_Login(certId, "<USER_PIN>");
+			global::java.lang.System.@out.println(userList);
+			string base64Data = "MV0wGAYJKoZIhvcNAQkDMQsGCSqGSIb3DQEHATAcBgkqhkiG9w0BCQUxDxcNMTYwNDIxMDEzNzMyWjAjBgkqhkiG9w0BCQQxFgQUVuwfGcNSzUjmb0ofVYhRuvH993E=";
+			string signature = certUtil.SOF_SignBase64Data(certId, base64Data);
+			global::java.lang.System.@out.println(new global::java.lang.StringBuilder("************=").append(signature).toString());
 		}
 
 		[Modifiers(Modifiers.Static)]
@@ -99,14 +99,14 @@ namespace com.renlevel.security
 			CertUtil certUtil = new CertUtil();
 			certUtil.SOF_GetVersion();
 			certUtil.SOF_GetAllDeviceSN();
-			string text = certUtil.SOF_GetUserList();
-			int num = global::java.lang.String.instancehelper_indexOf(text, "||");
-			int num2 = global::java.lang.String.instancehelper_indexOf(text, "&&&");
-			string deviceSn = global::java.lang.String.instancehelper_substring(text, num + 2, num2);
-			certUtil.SOF_Login(deviceSn, "<USER_PIN>");
-			string value = certUtil.SOF_ExportExChangeUserCert(deviceSn);
-			string value2 = certUtil.SOF_EncryptData(value, "1234567890");
-			certUtil.SOF_DecryptData(deviceSn, value2);
+			string userList = certUtil.SOF_GetUserList();
+			int nameEnd = global::java.lang.String.instancehelper_indexOf(userList, "||");
+			int certIdEnd = global::java.lang.String.instancehelper_indexOf(userList, "&&&");
+			string certId = global::java.lang.String.instancehelper_substring(userList, nameEnd + 2, certIdEnd);
+			certUtil.SOF_Login(certId, "<USER_PIN>");
+			string cert = certUtil.SOF_ExportExChangeUserCert(certId);
+			string encryptedData = certUtil.SOF_EncryptData(cert, "1234567890");
+			certUtil.SOF_DecryptData(certId, encryptedData);
 		}
 
 		private sealed class CertUtilCallerId : global::ikvm.@internal.CallerID
