@@ -6,9 +6,9 @@ public class ExceptionToolTests
 	[Fact]
 	public void GetErrorInfoFromExceptionWrapsTheTraceOrReportsItsFailure()
 	{
-		string text = ExceptionTool.getErrorInfoFromException(new global::java.lang.Exception("no key"));
-		Assert.StartsWith("\r\njava.lang.Exception: no key", text);
-		Assert.EndsWith("\r\n", text);
+		string errorInfo = ExceptionTool.getErrorInfoFromException(new global::java.lang.Exception("no key"));
+		Assert.StartsWith("\r\njava.lang.Exception: no key", errorInfo);
+		Assert.EndsWith("\r\n", errorInfo);
 		Assert.Equal("bad getErrorInfoFromException", ExceptionTool.getErrorInfoFromException(null));
 	}
 }
